@@ -1,0 +1,7 @@
+namespace TelreRo.Common.DAL
+{
+	public static class TelreRoDatabase
+	{
+		public static string ConnectionString { get; set; }
+	}
+}
